@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace SelroNo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Логика взаимодействия для GlobalGeometryMeasureSettingsView.xaml
+    /// </summary>
+    public partial class GlobalGeometryMeasureSettingsView : UserControl
+    {
+        /// <summary>
+        /// This panel has no code-behind logic. Its behavior comes from XAML bindings.
+        /// </summary>
+        public GlobalGeometryMeasureSettingsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace SelroNo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Логика взаимодействия для MeasureDetailsView.xaml
+    /// </summary>
+    public partial class MeasureDetailsView : UserControl
+    {
+        /// <summary>
+        /// This panel has no code-behind logic and only builds XAML.
+        /// </summary>
+        public MeasureDetailsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using SelroNo.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using SelroNo.Revit.FramingExtensions4D.Forms.PartConfiguration.ViewModel.Tabs;
+using SelroNo.Wpf.Extensions.Base;
+using SelroNo.CommonControls.UI.TreeConfiguration.Classes;
+using SelroNo.Wpf.Extensions.EventsHandlers.WeakAction;
+using System.Windows;
+using System.Windows.Controls;
+using Ac.Mui;
+
+namespace SelroNo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    /// <summary>
+    /// L outer corner, outer sheathing; pictures come from the L folder under LConnectionTree_Tab3.
+    /// </summary>
+    public class LOuterCornerOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+
+
+
+        public LOuterCornerOuterTabProvider() : base()
+        {
+            TAG = "PartConnectionSettingsWithSecondaryTab";
+            DisplayName = Localization.GetString("globalCaptionOuterOutterSheating");
+            BaseImagePath = "pack://application:,,,/SelroNo.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\L\\Outer-Corner-Outer-Sheating\\";
+            BaseImageName = "LConnectionTree_Tab3";
+            SetDefaultImages();
+
+        }
+
+        /// <summary>
+        /// Stored only; nothing shown here reads it.
+        /// </summary>
+        public bool IsModification { get; set; }
+
+
+        /// <summary>
+        /// Takes the settings but leaves the pictures unchanged.
+        /// </summary>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+           
+
+        }
+
+      
+
+     
+
+  
+     
+    }
+}
