@@ -1,0 +1,9 @@
+namespace SelroNo.GeometryAnalyzer.Models
+{
+    /// <summary>
+    /// One face of a parsed element.
+    /// </summary>
+    public class FaceInfo
+    {
+    }
+}
