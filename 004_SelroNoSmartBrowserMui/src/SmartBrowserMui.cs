@@ -13,6 +13,7 @@ public static class SmartBrowserMui {
     public static string GetString(string mlCode, string defaultValue = "") => 
         Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue, null, false, false);
 
+    [MethodImpl(MethodImplOptions.NoInlining)]
     public static void SetControlsText(Control container) =>
         Localization.SetControlsText(container);
 }

@@ -1,0 +1,8 @@
+namespace SelroNo.CommonControls.UI
+{
+    public enum UserProficiencyLevel
+    {
+        BasicMode,
+        ExpertMode
+    }
+}
