@@ -1,0 +1,9 @@
+namespace SelroNo.WorkshopDrawings.TextNote
+{
+    /// <summary>
+    /// General settings of a text note.
+    /// </summary>
+    public class TextNoteGeneralSettings
+    {
+    }
+}
