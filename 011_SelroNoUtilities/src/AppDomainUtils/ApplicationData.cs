@@ -609,12 +609,7 @@ namespace SelroNo.Utilities.AppDomainUtils
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
             var sApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            // Only the resource defaults are used here. Values set in the session are ignored, so
-            // the folder tested can differ from the one GetFileName uses.
-            string productFolder = Properties.Resources.ApplicationData_ProductF50;
-            string subProductFolder = Properties.Resources.ApplicationData_SubProductF50;
-            string subPath = Path.Combine(productFolder, subProductFolder);
-            string fullUserDataPath = Path.Combine(sApplicationData, subPath);
+            string fullUserDataPath = GetApplicationDataAndToolFolder();
 
             // The check writes and then deletes a probe file. Any failure counts as no write
             // access.

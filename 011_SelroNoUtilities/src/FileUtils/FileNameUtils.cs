@@ -1,0 +1,13 @@
+namespace SelroNo.Utilities.FileUtils
+{
+    public static class FileNameUtils
+    {
+        /// <summary>
+        /// A temporary file name beside the given file.
+        /// </summary>
+        public static string GetFileTempName(string path)
+        {
+            return path + ".tmp";
+        }
+    }
+}
