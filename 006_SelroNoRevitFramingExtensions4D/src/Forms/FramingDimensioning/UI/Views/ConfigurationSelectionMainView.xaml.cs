@@ -1,5 +1,4 @@
 using SelroNo.Common.UI.ViewInitialization;
-using SelroNo.Common.UI.ViewInitialization.ViewInitiliazers;
 using SelroNo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 using SelroNo.Wpf.Preload;
 using System.ComponentModel;

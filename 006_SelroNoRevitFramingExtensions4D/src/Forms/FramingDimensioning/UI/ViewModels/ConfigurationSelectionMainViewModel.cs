@@ -1,0 +1,11 @@
+using SelroNo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
+namespace SelroNo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    /// <summary>
+    /// View model of the configuration selection dialog; it closes through the base's Close.
+    /// </summary>
+    public class ConfigurationSelectionMainViewModel : ViewModelBaseForDetails
+    {
+    }
+}
