@@ -1,5 +1,4 @@
 using SelroNo.Common.Model;
-using SelroNo.Common.xml;
 using SelroNo.Revit.FramingExtensions4D.Classes.Mark;
 using SelroNo.Revit.FramingExtensions4D.Classes.Utils;
 using Autodesk.Revit.DB;
