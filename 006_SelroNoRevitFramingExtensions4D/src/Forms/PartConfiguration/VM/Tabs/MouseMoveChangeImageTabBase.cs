@@ -44,6 +44,11 @@ namespace SelroNo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         {
         }
 
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction, WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+            : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
         /// <summary>
         /// Resets both pictures to the "&lt;BaseImageName&gt;_2D.png" and "_3D.png" pair; every
         /// subclass calls it last in its constructor, after the path and name are set.

@@ -1,6 +1,6 @@
 using SelroNo.CommonControls.UI.TreeConfiguration.Classes;
 using SelroNo.Revit.FramingExtensions4D.Classes.Utils;
-using SelroNo.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
+using SelroNo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using SelroNo.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;
