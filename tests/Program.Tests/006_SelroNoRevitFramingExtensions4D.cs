@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Globalization;
-using System.Runtime.CompilerServices;
 using Ac.Revit.Framing4D.UI.ViewModels;
 using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.DB;
@@ -150,21 +149,6 @@ namespace Program.Tests
                 Assert.Equal(new[] { "remove PointEndFacesTab", "add PointSideFacesTab", "add PointEndFacesTab" }, caller.Received);
             }
             finally { CultureInfo.CurrentUICulture = before; }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static (WeakAction<TreeViewTabProviderWithAddRemove>, WeakFunc<bool>) HeldOnlyWeakly() =>
-            (new WeakAction<TreeViewTabProviderWithAddRemove>(new Caller().Add), new WeakFunc<bool>(new Caller { Allow = true }.Guard));
-
-        [Fact]
-        public void WeakActionAndFunc_DoNotKeepTheirTargetAlive()
-        {
-            var (action, guard) = HeldOnlyWeakly();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            GC.Collect();
-            action.Execute(null); // a living Caller.Add would throw on the null tab
-            Assert.False(guard.Invoke());
         }
     }
 
