@@ -1,12 +1,11 @@
+using SelroNo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
 namespace SelroNo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
 {
     /// <summary>
-    /// View model of the configuration settings dialog: asks its window to close with a result.
+    /// View model of the configuration settings dialog; it closes through the base's Close.
     /// </summary>
-    public class ConfigurationSettingsMainViewModel
+    public class ConfigurationSettingsMainViewModel : ViewModelBaseForDetails
     {
-        public event Action<bool> Close;
-
-        public void CloseView(bool result) => Close?.Invoke(result);
     }
 }
