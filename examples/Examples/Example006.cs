@@ -8,7 +8,7 @@ namespace Examples
         public static void Run(string[] inputs)
         {
             string part = inputs.Length > 0 && inputs[0].Length > 0 ? char.ToUpperInvariant(inputs[0][0]) + inputs[0].Substring(1) : "";
-            Type example = Type.GetType("Examples.Example006" + part);
+            Type example = part.Length > 0 ? Type.GetType("Examples.Example006" + part) : null;
             if (example == null)
             {
                 Console.WriteLine("usage: Examples.exe 006 <tabs|tree|model> [inputs]");

@@ -27,14 +27,8 @@ namespace Autodesk.Revit.UI
         public View ActiveView => Document.ActiveView;
     }
 
-    public enum TaskDialogResult { None, Ok, Cancel, Close }
-
     public static class TaskDialog
     {
-        public static TaskDialogResult Show(string title, string mainInstruction)
-        {
-            Console.WriteLine($"[{title}] {mainInstruction}");
-            return TaskDialogResult.Close;
-        }
+        public static void Show(string title, string mainInstruction) => Console.WriteLine($"[{title}] {mainInstruction}");
     }
 }

@@ -4,15 +4,12 @@ using System.Drawing;
 
 namespace Autodesk.Revit.DB
 {
-    public enum StorageType { None, Integer, Double, String, ElementId }
+    public enum StorageType { None, Integer, String }
 
-    public class ElementId : IEquatable<ElementId>
+    public class ElementId
     {
         public ElementId(int value) { IntegerValue = value; }
         public int IntegerValue { get; }
-        public bool Equals(ElementId other) => other != null && other.IntegerValue == IntegerValue;
-        public override bool Equals(object obj) => Equals(obj as ElementId);
-        public override int GetHashCode() => IntegerValue;
         public override string ToString() => IntegerValue.ToString();
     }
 
@@ -64,7 +61,7 @@ namespace Autodesk.Revit.DB
         public HostObjAttributes(Document document, ElementId id) : base(document, id) { }
     }
 
-    public enum WallKind { Unknown, Basic, Curtain, Stacked }
+    public enum WallKind { Basic, Curtain }
 
     public class WallType : HostObjAttributes
     {

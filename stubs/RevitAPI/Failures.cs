@@ -1,9 +1,9 @@
 // Stand-in for the CAD host's API: the failures a transaction reports to its preprocessor.
 namespace Autodesk.Revit.DB
 {
-    public enum FailureProcessingResult { Continue, ProceedWithCommit, ProceedWithRollBack, WaitForUserInput }
+    public enum FailureProcessingResult { Continue, ProceedWithRollBack }
 
-    public enum FailureResolutionType { Default, DeleteElements, FixElements, UnlockConstraints, SkipElements }
+    public enum FailureResolutionType { Default, DeleteElements, FixElements }
 
     public class FailureDefinitionId
     {

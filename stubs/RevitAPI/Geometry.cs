@@ -43,5 +43,5 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.DB.Structure
 {
-    public enum StructuralMaterialType { Undefined, Steel, Concrete, PrecastConcrete, Wood, Other, Aluminum, Generic }
+    public enum StructuralMaterialType { Undefined, Steel, Concrete, Wood = 4 }
 }

@@ -2,10 +2,10 @@ using Ac.WpfControls.Styles.Interfaces;
 
 namespace SelroNo.Wpf.Styles.Resources
 {
-    /// <summary>
-    /// Resources of the dark theme.
-    /// </summary>
-    public class DarkTheme : IThemeResources
-    {
-    }
+	/// <summary>
+	/// Resources of the dark theme.
+	/// </summary>
+	public class DarkTheme : IThemeResources
+	{
+	}
 }

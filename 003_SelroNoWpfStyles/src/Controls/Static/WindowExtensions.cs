@@ -5,33 +5,33 @@ using System.Windows.Interop;
 
 namespace SelroNo.Wpf.Styles.Controls.Static
 {
-    public static class WindowExtensions
-    {
-        private const int GWL_STYLE = -16;
-        private const int WS_MAXIMIZEBOX = 0x10000;
-        private const int WS_MINIMIZEBOX = 0x20000;
+	public static class WindowExtensions
+	{
+		private const int GWL_STYLE = -16;
+		private const int WS_MAXIMIZEBOX = 0x10000;
+		private const int WS_MINIMIZEBOX = 0x20000;
 
-        [DllImport("user32.dll")]
-        private static extern int GetWindowLong(IntPtr hwnd, int index);
+		[DllImport("user32.dll")]
+		private static extern int GetWindowLong(IntPtr hwnd, int index);
 
-        [DllImport("user32.dll")]
-        private static extern int SetWindowLong(IntPtr hwnd, int index, int value);
+		[DllImport("user32.dll")]
+		private static extern int SetWindowLong(IntPtr hwnd, int index, int value);
 
-        /// <summary>
-        /// Clears the minimise and maximise boxes from the window's style. The style belongs to the
-        /// window handle, so before the handle exists this waits for SourceInitialized.
-        /// </summary>
-        public static void HideMinimizeAndMaximizeButtons(this Window window)
-        {
-            var hwnd = new WindowInteropHelper(window).Handle;
-            if (hwnd == IntPtr.Zero)
-            {
-                window.SourceInitialized += (sender, e) => HideMinimizeAndMaximizeButtons(window);
-                return;
-            }
+		/// <summary>
+		/// Clears the minimise and maximise boxes from the window's style. The style belongs to the
+		/// window handle, so before the handle exists this waits for SourceInitialized.
+		/// </summary>
+		public static void HideMinimizeAndMaximizeButtons(this Window window)
+		{
+			var hwnd = new WindowInteropHelper(window).Handle;
+			if (hwnd == IntPtr.Zero)
+			{
+				window.SourceInitialized += (sender, e) => HideMinimizeAndMaximizeButtons(window);
+				return;
+			}
 
-            var style = GetWindowLong(hwnd, GWL_STYLE);
-            SetWindowLong(hwnd, GWL_STYLE, style & ~WS_MAXIMIZEBOX & ~WS_MINIMIZEBOX);
-        }
-    }
+			var style = GetWindowLong(hwnd, GWL_STYLE);
+			SetWindowLong(hwnd, GWL_STYLE, style & ~WS_MAXIMIZEBOX & ~WS_MINIMIZEBOX);
+		}
+	}
 }

@@ -1,9 +1,8 @@
-namespace SelroNo.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
+namespace SelroNo.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers;
+
+/// <summary>
+/// An element of the host model or of a linked model.
+/// </summary>
+public class ElementOrLinkedElement
 {
-    /// <summary>
-    /// An element of the host model or of a linked model.
-    /// </summary>
-    public class ElementOrLinkedElement
-    {
-    }
 }

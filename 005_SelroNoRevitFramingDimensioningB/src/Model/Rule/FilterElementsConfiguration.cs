@@ -1,10 +1,9 @@
-namespace SelroNo.Revit.FramingDimensioning.BusinessLogic.Model.Rule
+namespace SelroNo.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
+
+/// <summary>
+/// How the elements to dimension are filtered.
+/// </summary>
+public class FilterElementsConfiguration
 {
-    /// <summary>
-    /// How the elements to dimension are filtered.
-    /// </summary>
-    public class FilterElementsConfiguration
-    {
-        public PointFaceOrHostBasedFilter FaceOrHostBasedFilter { get; set; }
-    }
+    public PointFaceOrHostBasedFilter FaceOrHostBasedFilter { get; set; }
 }

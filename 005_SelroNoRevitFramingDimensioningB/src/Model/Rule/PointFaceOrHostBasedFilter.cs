@@ -1,12 +1,11 @@
-namespace SelroNo.Revit.FramingDimensioning.BusinessLogic.Model.Rule
+namespace SelroNo.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
+
+/// <summary>
+/// Which point-based elements are kept: all, only face-based ones, or only hosted ones.
+/// </summary>
+public enum PointFaceOrHostBasedFilter
 {
-    /// <summary>
-    /// Which point-based elements are kept: all, only face-based ones, or only hosted ones.
-    /// </summary>
-    public enum PointFaceOrHostBasedFilter
-    {
-        All,
-        OnlyFaceBased,
-        OnlyHosted
-    }
+    All,
+    OnlyFaceBased,
+    OnlyHosted
 }

@@ -8,7 +8,6 @@ namespace SelroNo.Revit.FramingExtensions4D.Classes.Mark
     /// </summary>
     public class MarkParameters
     {
-        // Only what the name and Apply's wood-grade flag imply: the mark, and the wood grade written on request.
         public string Mark { get; set; }
         public string FmWoodGrade { get; set; }
 

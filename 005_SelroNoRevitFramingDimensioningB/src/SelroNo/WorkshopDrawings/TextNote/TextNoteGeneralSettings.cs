@@ -1,9 +1,8 @@
-namespace SelroNo.WorkshopDrawings.TextNote
+namespace SelroNo.WorkshopDrawings.TextNote;
+
+/// <summary>
+/// General settings of a text note.
+/// </summary>
+public class TextNoteGeneralSettings
 {
-    /// <summary>
-    /// General settings of a text note.
-    /// </summary>
-    public class TextNoteGeneralSettings
-    {
-    }
 }

@@ -1,10 +1,9 @@
-namespace SelroNo.WorkshopDrawings.Assembly.Log
+namespace SelroNo.WorkshopDrawings.Assembly.Log;
+
+/// <summary>
+/// The kind of an item in the assembly error report.
+/// </summary>
+public enum ReportItemType
 {
-    /// <summary>
-    /// The kind of an item in the assembly error report.
-    /// </summary>
-    public enum ReportItemType
-    {
-        Error
-    }
+    Error
 }

@@ -1,12 +1,11 @@
-namespace SelroNo.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model
+namespace SelroNo.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.CutParser.Model;
+
+/// <summary>
+/// Where, seen from the view, the elements to dimension lie.
+/// </summary>
+public enum DimensionElementsInViewPosition
 {
-    /// <summary>
-    /// Where, seen from the view, the elements to dimension lie.
-    /// </summary>
-    public enum DimensionElementsInViewPosition
-    {
-        Front,
-        Back,
-        Side
-    }
+    Front,
+    Back,
+    Side
 }
