@@ -79,6 +79,8 @@ namespace Program.Tests
             var inFolder = ApplicationData.GetFileNameInFolder("g.txt", folder, Exists.AddIndex);
             File.WriteAllText(inFolder, "x");
             Assert.Equal(Path.Combine(folder, "g1.txt"), ApplicationData.GetFileNameInFolder("g.txt", folder, Exists.AddIndex));
+            File.WriteAllText(ApplicationData.GetFileNameInFolder("s\\g.txt", folder, Exists.None), "x");
+            Assert.True(File.Exists(Path.Combine(folder, "s", "g.txt")));
 
             var local = ApplicationData.GetFileNameInUserLocal(folder, "g.txt", Exists.AddIndex);
             Assert.Equal(N(inFolder), local);
@@ -100,6 +102,8 @@ namespace Program.Tests
 
             ApplicationData.RenameFile("i.xml", "j.xml");
             Assert.False(File.Exists(path));
+            ApplicationData.RenameFile("missing.xml", "j.xml");
+            Assert.True(File.Exists(ApplicationData.GetFilePath("j.xml")));
             var copy = ApplicationData.CopyFile2IsolatedStorage(ApplicationData.GetFilePath("j.xml"), "k.xml");
             Assert.Equal("one", ((Item)ApplicationData.DeserializeXmlFromPath(typeof(Item), copy)).Name);
             ApplicationData.DeleteFile("k.xml");
@@ -178,12 +182,12 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ColorRGB_AlphaCapped_HueOneIsGrey_BlackStaysBlack()
+        public void ColorRGB_AlphaCapped_HueOneIsRed_BlackStaysBlack()
         {
             Assert.Equal(255, ColorRGB.FromHSLA(0, 1, 0.5, 2).A);
             Assert.Equal(128, ColorRGB.FromHSLA(0, 1, 0.5, 0.5).A);
-            var grey = ColorRGB.FromHSL(1.0, 1, 0.5);
-            Assert.Equal((128, 128, 128), ((int)grey.R, (int)grey.G, (int)grey.B));
+            var red = ColorRGB.FromHSL(1.0, 1, 0.5);
+            Assert.Equal((255, 0, 0), ((int)red.R, (int)red.G, (int)red.B));
             Assert.Equal(0, ColorRGB.FromHSL(0.3, 1, 0).G);
         }
     }

@@ -274,7 +274,8 @@ namespace SelroNo.Utilities.AppDomainUtils
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
             string fullUserDataPath = Folder;
-            if (!Directory.Exists(fullUserDataPath))
+            // A subfolder named in FileName may be missing even when Folder exists.
+            if (!Directory.Exists(fullUserDataPath) || FileName.IndexOf('\\') >= 0)
             {
                 // Here the subfolders come from FileName, not from Folder. The last segment is
                 // skipped because it is the file itself.
@@ -318,7 +319,7 @@ namespace SelroNo.Utilities.AppDomainUtils
                                 do
                                 {
                                     string newFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                    result = Path.Combine(Folder, newFileName);
+                                    result = Path.Combine(Folder, Path.GetDirectoryName(FileName), newFileName);
                                     i++;
                                 } while (File.Exists(result));
                             }
@@ -332,7 +333,7 @@ namespace SelroNo.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(fullUserDataPath, newFileName);
+                                result = Path.Combine(fullUserDataPath, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(result));
 
@@ -425,7 +426,7 @@ namespace SelroNo.Utilities.AppDomainUtils
                                 do
                                 {
                                     string newFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                    result = Path.Combine(fullUserDataPath, newFileName);
+                                    result = Path.Combine(fullUserDataPath, Path.GetDirectoryName(FileName), newFileName);
                                     i++;
                                 } while (File.Exists(result));
                             }
@@ -439,7 +440,7 @@ namespace SelroNo.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(fullUserDataPath, newFileName);
+                                result = Path.Combine(fullUserDataPath, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(result));
 
@@ -573,7 +574,7 @@ namespace SelroNo.Utilities.AppDomainUtils
                                 do
                                 {
                                     string newFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                    result = Path.Combine(folder, newFileName);
+                                    result = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                                     i++;
                                 } while (File.Exists(result));
                             }
@@ -587,7 +588,7 @@ namespace SelroNo.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + i.ToString() + Path.GetExtension(FileName);
-                                result = Path.Combine(folder, newFileName);
+                                result = Path.Combine(folder, Path.GetDirectoryName(FileName), newFileName);
                                 i++;
                             } while (File.Exists(result));
 
@@ -735,11 +736,11 @@ namespace SelroNo.Utilities.AppDomainUtils
             try
             {
                 var fullPathOld = GetFileName(pathOld, false);
-                // The new name is deleted first, so File.Copy does not fail because the target
-                // already exists. Any failure is swallowed, so the caller is not told.
-                var fullPathNew = GetFileName(pathNew, true);
+                // The copy overwrites the new name, so a failed copy leaves the file there as it
+                // was. Any failure is swallowed, so the caller is not told.
+                var fullPathNew = GetFileName(pathNew, false);
 
-                File.Copy(fullPathOld, fullPathNew);
+                File.Copy(fullPathOld, fullPathNew, true);
                 File.Delete(fullPathOld);
             }
             catch (Exception eInput)

@@ -70,15 +70,14 @@ namespace SelroNo.Utilities.ColorUtilities
                 double moddif = (M2 - M1) / M2;
                 H *= 6.0;
                 // Hue is scaled to six sextants, for example H = 0.25 gives sextant 1 and fract
-                // 0.5. A hue of exactly 1.0 gives sextant 6, which matches no case, so R, G and B
-                // all stay at L.
+                // 0.5. A hue of exactly 1.0 gives sextant 6, which is sextant 0 again (red).
                 int sextant = (int)H;
                 double fract = H - sextant;
                 double vsf = M2 * moddif * fract;
                 double mid1 = M1 + vsf;
                 double mid2 = M2 - vsf;
 
-                switch (sextant)
+                switch (sextant % 6)
                 {
                     case 0:
                         R = M2;
