@@ -104,7 +104,7 @@ namespace SelroNo.Revit.FramingExtensions4D.Forms
              "WallFraming", "OpeningFrame");
 
         private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), IMAGE_PREFIX + "Tree\\Window_Framing.png",
-           "WindowFraming", IMAGE_PREFIX + "Tree\\Window_Framing.png");
+           "WindowFraming", "OpeningFrame");
 
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""), IMAGE_PREFIX + "Tree\\Door_Framing.png",
            "DoorFraming", "DoorFraming");

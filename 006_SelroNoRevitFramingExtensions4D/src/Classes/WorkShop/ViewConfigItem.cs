@@ -10,8 +10,8 @@ namespace SelroNo.Revit.FramingExtensions4D.Classes.WorkShop
     public class ViewConfigItem
     {
         /// <summary>
-        /// Returns false only when the view ends up not named prefix + name. A null view, a blank
-        /// combined name, or any exception reaching the outer catch still returns true.
+        /// Returns false when the view ends up not named prefix + name, or when an exception
+        /// reaches the outer catch. A null view or a blank combined name still returns true.
         /// </summary>
         public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -78,7 +78,15 @@ namespace SelroNo.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                if (addErrorsToLog)
+                {
+                    AssemblyErrorLoger.Log(ReportItemType.Error, view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                }
+
+                return false;
+            }
 
             return true;
         }

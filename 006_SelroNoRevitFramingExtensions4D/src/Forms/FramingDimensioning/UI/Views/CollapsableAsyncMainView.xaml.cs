@@ -104,13 +104,15 @@ namespace SelroNo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             // it directly.
             if (_widthOnStart == 0 && prevSizeWidth != 0)
             {
-                _widthOnStart = newSizeWidth;
+                // When this first resize is itself a collapse, the expanded width is the previous
+                // one.
+                _widthOnStart = Math.Abs(newSizeWidth - _widthCollapsed) < 1.0d ? prevSizeWidth : newSizeWidth;
                 SizeToContent = SizeToContent.Height;
                 Width =
                     newSizeWidth;
 
-                // A collapse requested before capture is applied only now, so _widthOnStart holds
-                // the expanded width rather than 59.
+                // A collapse requested before capture is applied again now that _widthOnStart
+                // holds the expanded width rather than 59.
                 if (_startCollapsed)
                 {
                     SetStartAsCollapsed();
